@@ -15,8 +15,7 @@ public class GoBack : MonoBehaviour
 
 		// The back key is ignored while chartBoostShow is set.
 		if (!AppController.chartBoostShow) {
-						// GetKey stays true every frame the key is held, not only on the press.
-						if (Input.GetKey (KeyCode.Escape)) {
+						if (Input.GetKeyDown (KeyCode.Escape)) {
 
 							AppController.chartBoostMainMenu = true;
 
