@@ -123,8 +123,7 @@ namespace UnityEngine {
 		public static Collider2D OverlapPoint (Vector2 point) {
 			return GameObject.all.Where (g => g.activeInHierarchy && g.collider2D != null && g.collider2D.enabled)
 				.Select (g => g.collider2D).OrderBy (c => c.transform.position.z)
-				.FirstOrDefault (c => Math.Abs (c.bounds.center.x - point.x) * 2 <= c.bounds.size.x
-					&& Math.Abs (c.bounds.center.y - point.y) * 2 <= c.bounds.size.y);
+				.FirstOrDefault (c => c.bounds.Intersects (new Bounds (new Vector3 (point.x, point.y, c.transform.position.z), new Vector3 ())));
 		}
 	}
 
