@@ -101,7 +101,7 @@ public class kaprascript : MonoBehaviour {
 				{
 				}
 				
-			if(TouchPhase.Ended == Utility.getTouched_Phase2D(0) || (TouchPhase.Canceled == Utility.getTouched_Phase2D(0)) && detected)
+			if((TouchPhase.Ended == Utility.getTouched_Phase2D(0) || TouchPhase.Canceled == Utility.getTouched_Phase2D(0)) && detected)
 				{
 					detected = false;
 					// Only when all five were wiped. Otherwise the item just snaps back and check

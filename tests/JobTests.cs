@@ -132,6 +132,11 @@ public class JobTests : SceneTest {
 		Assert.True (cloth.GetComponent<Animator> ().enabled && Triggered (cloth.gameObject, "tolyabahir"));
 		Assert.True (!baby.GetBool ("cry") && baby.GetBool ("laugh"));
 		Assert.True (!cloth.ansu.activeInHierarchy && cloth.backbutton.activeInHierarchy);
+
+		// A tap elsewhere releases nothing, so it frees no buttons again.
+		AppController.buttonClicked = true;
+		Engine.Tap (new Vector2 (9, 9));
+		Assert.True (AppController.buttonClicked);
 	}
 
 	// Grabs the cloth at its rest, drags it over those indicators and lets go.
