@@ -20,12 +20,12 @@ public class kaprascript : MonoBehaviour {
 	private Animator anim4;
 	private Animator anim5;
 	
-	private SpriteRenderer injectionspriterenderer;
+	private SpriteRenderer kapraspriterenderer;
 	int check;
 	
 	void Awake()
 	{
-		injectionspriterenderer = this.gameObject.GetComponent<SpriteRenderer>();
+		kapraspriterenderer = this.gameObject.GetComponent<SpriteRenderer>();
 		anim2 =	this.gameObject.GetComponent<Animator>();
 		anim4 =	bacha.GetComponent<Animator>();
 	}
