@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class JobTests : SceneTest {
+public class ScriptTests : SceneTest {
 
 	[Fact]
 	public void ATapChoosesABabyOrAnOutfitAndAnotherNumberIsIgnored () {
